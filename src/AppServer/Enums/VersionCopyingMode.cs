@@ -1,0 +1,6 @@
+namespace Welletec.Plm.AppServer.Contracts.Models {
+    public enum VersionCopyingMode {
+        NewVersion = 0,
+        Copy,
+    }
+}

@@ -1,0 +1,8 @@
+namespace Welletec.Plm.AppServer.Contracts.Models {
+    public enum VersionCopyingOptions {
+        DoNotCopy = 0,
+        CopyLink,
+        CreateCopy,
+        CreateVersion
+    }
+}

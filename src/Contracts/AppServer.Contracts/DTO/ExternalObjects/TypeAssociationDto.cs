@@ -1,0 +1,6 @@
+namespace AppServer.Contracts.DTO.ExternalObjects
+{
+    public class TypeAssociationDto
+    {
+    }
+}

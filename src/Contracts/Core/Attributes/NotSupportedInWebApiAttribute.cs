@@ -1,0 +1,12 @@
+using System;
+
+namespace Welletec.Plm.AppServer.Contracts.Attributes
+{
+    /// <summary>
+    /// Определяет, что метод не доступен в WebAPI
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Method, Inherited = false, AllowMultiple = false)]
+    public sealed class NotSupportedInWebApiAttribute : Attribute
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Welletec.Plm.AppServer.Contracts.Core
+{
+    [AttributeUsage(AttributeTargets.Method)]
+    public class ComExportNoErrorAttribute : Attribute
+    {
+        public ComExportNoErrorAttribute()
+        {
+        }
+    }
+}

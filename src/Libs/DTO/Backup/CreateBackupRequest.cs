@@ -1,0 +1,14 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace Welletec.Plm.AppServer.Contracts.DTO.Backup
+{
+    public class CreateBackupRequest
+    {
+        [DataMember(Name = "fileStorageGuid")]
+        public Guid FileStorageGuid { get; set; }
+
+        [DataMember(Name = "typeFilter")]
+        public string TypeFilter { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Welletec.Plm.AppServer.Contracts.DTO.EditObject
+{
+    public class UpdateAttributeValuesForBoOutputDto
+    {
+    }
+}
