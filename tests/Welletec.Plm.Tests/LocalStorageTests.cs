@@ -106,6 +106,9 @@ namespace Welletec.Plm.Tests
             }
             Assert.False(new FileInfo(path).IsReadOnly);
 
+            store.Rename(file, file, force: true);
+            Assert.Equal("work", File.ReadAllText(path));
+
             var renamed = NewProjectFile("docs/a", "a.txt");
             renamed.NewPath = new FilePath("docs/b", "b.txt");
             store.Rename(file, renamed);

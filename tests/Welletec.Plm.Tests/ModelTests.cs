@@ -1,8 +1,10 @@
 using System;
 using System.IO;
 using System.Runtime.Serialization;
+using System.Runtime.Serialization.Json;
 using System.Text;
 using Welletec.Plm.AppServer.Contracts;
+using Welletec.Plm.AppServer.Contracts.DTO.Backup;
 using Welletec.Plm.AppServer.Contracts.Models;
 using Xunit;
 
@@ -80,6 +82,9 @@ namespace Welletec.Plm.Tests
             Assert.Throws<ArgumentException>(() => new FilePath("docs", "a\0.txt"));
             Assert.Throws<ArgumentException>(() => new FilePath("../docs", "a.txt"));
             Assert.Throws<ArgumentException>(() => new FilePath(@"docs\..\..", "a.txt"));
+            Assert.Throws<ArgumentException>(() => new FilePath(@"docs\..\..\secret", "a.txt"));
+            Assert.Throws<ArgumentException>(() => new FilePath("./..", "a.txt"));
+            Assert.Throws<ArgumentException>(() => new FilePath(@"\\server\share", "a.txt"));
 
             Assert.True(FilePath.IsNetworkPath(@"\\server\share"));
             Assert.False(FilePath.IsNetworkPath(@"\server"));
@@ -88,6 +93,20 @@ namespace Welletec.Plm.Tests
             Assert.False(FilePath.IsDirectoryInsideParent("a/../.."));
             Assert.False(FilePath.IsDirectoryInsideParent("../a"));
         }
+
+        [Fact]
+        public void BackupRequestsReadTheirDeclaredMemberNames()
+        {
+            var id = Guid.NewGuid();
+            var backup = Read<CreateBackupRequest>($"{{\"fileStorageGuid\":\"{id}\",\"typeFilter\":\"Part\"}}");
+            Assert.Equal((id, "Part"), (backup.FileStorageGuid, backup.TypeFilter));
+
+            var fullBackup = Read<CreateFullBackupRequest>("{\"backupName\":\"nightly\",\"backupPath\":\"/backups\"}");
+            Assert.Equal(("nightly", "/backups"), (fullBackup.BackupName, fullBackup.BackupPath));
+        }
+
+        private static T Read<T>(string json) =>
+            (T)new DataContractJsonSerializer(typeof(T)).ReadObject(new MemoryStream(Encoding.UTF8.GetBytes(json)));
 
         [Fact]
         public void FilePropertiesEqualOverChecksumSizeAndDates()

@@ -70,7 +70,7 @@ namespace LocalStorage.API
 
 			newFile.Directory.Create();
 
-			if (force)
+			if (force && !string.Equals(oldFile.FullName, newFile.FullName, StringComparison.OrdinalIgnoreCase))
 				newFile.Delete();
 
 			oldFile.MoveTo(newFile.FullName);

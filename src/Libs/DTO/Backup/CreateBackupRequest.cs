@@ -3,6 +3,7 @@ using System.Runtime.Serialization;
 
 namespace Welletec.Plm.AppServer.Contracts.DTO.Backup
 {
+    [DataContract]
     public class CreateBackupRequest
     {
         [DataMember(Name = "fileStorageGuid")]

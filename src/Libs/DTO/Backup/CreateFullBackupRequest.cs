@@ -2,6 +2,7 @@ using System.Runtime.Serialization;
 
 namespace Welletec.Plm.AppServer.Contracts.DTO.Backup
 {
+    [DataContract]
     public class CreateFullBackupRequest
     {
         [DataMember(Name = "backupName")]

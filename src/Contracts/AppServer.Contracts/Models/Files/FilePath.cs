@@ -122,7 +122,7 @@ namespace Welletec.Plm.AppServer.Contracts.Models
                 return false;
             }
 
-            return path.StartsWith(@"\\");
+            return path.Replace("\\", "/").StartsWith("//");
         }
 
         public static bool IsDirectoryInsideParent(string directory)
@@ -136,10 +136,14 @@ namespace Welletec.Plm.AppServer.Contracts.Models
                 return false;
             }
 
-            var totalFolders = directories.Count();            
-            var parentFolders = directories.Count(d => ParentTransitionSymbols.Equals(d));
-            var bottomDirectoriesCount = totalFolders - parentFolders;
-            return parentFolders <= bottomDirectoriesCount;
+            var depth = 0;
+            foreach (var d in directories.Where(d => d != "."))
+            {
+                depth += ParentTransitionSymbols.Equals(d) ? -1 : 1;
+                if (depth < 0)
+                    return false;
+            }
+            return true;
         }
 
         public static bool operator ==(FilePath obj1, FilePath obj2)
