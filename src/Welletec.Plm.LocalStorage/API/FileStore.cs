@@ -53,7 +53,7 @@ namespace LocalStorage.API
             {
                 physicalFile.Directory.Create();
 
-                if (overwrite)
+                if (overwrite && !string.Equals(physicalFile.FullName, source.FullName, StringComparison.OrdinalIgnoreCase))
                     physicalFile.Delete();
 
                 if (copy)
