@@ -199,7 +199,7 @@ namespace Welletec.Plm.AppServer.Contracts.Models
         private static string GetSanitizedPath(string path)
         {
             var root = RuntimeInformation.IsOSPlatform(OSPlatform.Windows) ? "C:\\" : "/";          
-            path = PathExtra.GetRelativePath(root.Replace("\\", "/"), Path.Combine(root, path).Replace("\\", "/"));
+            path = Path.GetRelativePath(root.Replace("\\", "/"), Path.Combine(root, path).Replace("\\", "/"));
             return path.Replace("\\", "/");            
         }
 
