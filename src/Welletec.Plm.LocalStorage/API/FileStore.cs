@@ -209,7 +209,7 @@ namespace LocalStorage.API
                         file.IsReadOnly = isReadOnly;
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     // Проигнорировать отсутствующие файлы
                 }

@@ -31,8 +31,7 @@ namespace Welletec.Plm.AppServer.Contracts.Models
 
         public FilePath(string fullFilePath)
         {
-            var directory = Path.GetDirectoryName(fullFilePath);
-            Directory = directory;
+            Directory = Path.GetDirectoryName(fullFilePath);
             Filename = Path.GetFileName(fullFilePath);
         }
 

@@ -111,9 +111,8 @@ namespace Welletec.Plm.AppServer.Contracts.Models
 
             public override bool Equals(object obj)
             {
-                if (obj is Crc32)
+                if (obj is Crc32 other)
                 {
-                    var other = (Crc32)obj;
                     return Equals(other);
                 }
 
