@@ -63,6 +63,7 @@ namespace Welletec.Plm.Tests
             Assert.Equal(Path.Combine(@"docs\Parts\", "a.txt"), path.ToString());
             Assert.Equal("", new FilePath("./", "a.txt").Directory);
             Assert.Equal("", new FilePath(null, "a.txt").Directory);
+            Assert.Equal("", new FilePath(@"\", "a.txt").Directory);
 
             var full = new FilePath("/DOCS/parts/A.TXT");
             Assert.Equal(@"DOCS\parts\", full.Directory);

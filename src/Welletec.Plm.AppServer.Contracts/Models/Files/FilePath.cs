@@ -60,7 +60,7 @@ namespace Welletec.Plm.AppServer.Contracts.Models
                     directory = $".{directory}";
                 }
                 ValidateDirectory();
-                directory = NormalizeDirectory(value).Replace("/", "\\");
+                directory = NormalizeDirectory(directory).Replace("/", "\\");
             }
         }
 
